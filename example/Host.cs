@@ -29,8 +29,8 @@ public static class Host {
 		if (scene == "Garage") {
 			var menu = Add<ModeSelection> ();
 			menu.levell = Add<Levels_> ();
-			Add<Levels_Off> (menu.levell.Loadingscreen).Levels_ = menu.LevelSelect;
-			Add<MainMenuoff> (menu.LevelSelect).MainMenu__ = menu.MainMenu;
+			Add<Levels_Off> (menu.levell.Loadingscreen, s => s.Levels_ = menu.LevelSelect);
+			Add<MainMenuoff> (menu.LevelSelect, s => s.MainMenu__ = menu.MainMenu);
 			Add<moregames> (null, s => s.ClickButtonSound = menu.ClickButtonSound);
 			Add<LevelPopUpOff> ();
 			Add<VehicleSelect> ();
