@@ -43,13 +43,14 @@ public static class Host {
 			Add<modenumber> (null, s => s.skyboxNight = Enumerable.Range (0, 4).Select (i => new Material { name = "skyboxNight[" + i + "]" }).ToArray ());
 			Add<detectionOfItems> (Make ("Player"));
 			Add<looktowards> (Make ("Arrow"));
-			Make ("Route").tag = "Route";
-			Find ("Route").transform.position = new Vector3 (5, 5, 0);
+			var route = Make ("Route");
+			route.tag = "Route";
+			route.transform.position = new Vector3 (5, 5, 0);
 			var map = Add<MapIndication> (null, s => s.Objec = Add<oBJECTIVE> ().oBJECTIVE_);
 			Add<MapOff> (null, s => s.MapDeactivate_ = map.Maps_);
 		}
-		var objects = Object.FindObjectsOfType<GameObject> (true);
-		foreach (var g in objects.OrderBy (g => Object.FindObjectsOfType<MonoBehaviour> (true).Any (s => s.gameObject == g)))
+		var scripted = Object.FindObjectsOfType<MonoBehaviour> (true).Select (s => s.gameObject).ToHashSet ();
+		foreach (var g in Object.FindObjectsOfType<GameObject> (true).OrderBy (scripted.Contains))
 			if (!hiddenAtStart.Contains (g.name)) g.SetActive (true);
 	}
 
@@ -60,7 +61,7 @@ public static class Host {
 		var done = words[0] switch {
 			"wait" => float.TryParse (arg, NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds) && Wait (seconds),
 			"enter" => Enter (arg),
-			"on" or "off" => Find (arg) is GameObject g && Show (g, words[0] == "on"),
+			"on" or "off" => Find (arg) is GameObject g && Activate (g, words[0] == "on"),
 			"joystick" when arg is "on" or "off" => (EasyJoystick.FootStepSounds = arg == "on") || true,
 			"press" => GUILayout.drawn.Contains ("[" + arg + "]") && Press (arg),
 			_ => Click (words[0], arg),
@@ -75,15 +76,16 @@ public static class Host {
 		Time.Pass (seconds);
 		return true;
 	}
-	static bool Show (GameObject g, bool value) {
+	static bool Activate (GameObject g, bool value) {
 		g.SetActive (value);
 		return true;
 	}
 	static bool Enter (string tag) {
 		var player = Object.FindObjectsOfType<detectionOfItems> ().FirstOrDefault ();
+		if (player == null) return false;
 		var item = new GameObject (tag) { tag = tag };
-		player?.gameObject.SendMessage ("OnTriggerEnter", item.AddComponent<Collider> ());
-		return player != null;
+		player.gameObject.SendMessage ("OnTriggerEnter", item.AddComponent<Collider> ());
+		return true;
 	}
 	static bool Press (string caption) {
 		GUILayout.pressed = caption;
