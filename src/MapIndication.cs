@@ -28,7 +28,7 @@ public class MapIndication : MonoBehaviour {
 
 
 	}
-	void OnDiable () {
+	void OnDisable () {
 	}
 
 	// Update is called once per frame
