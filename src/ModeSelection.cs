@@ -100,7 +100,7 @@ public class ModeSelection : MonoBehaviour {
 		Invoke ("SoundButtonOff", 1f);
 	}
 	/// <summary>
-	/// Every mode loads the same day scene; only ModeNumber differs, and modenumber reads it there.
+	/// Day, Snow, Steam and Rain load the same day scene; only ModeNumber differs, and modenumber reads it there.
 	/// </summary>
 	public void Day(){
 		ModeNumber = 2;
