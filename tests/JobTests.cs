@@ -9,7 +9,7 @@ using Object = UnityEngine.Object;
 // The scripts keep static state: one test at a time.
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-/// <summary>One test a job of ../shared/jobs.md, through the example's scenes and commands, then the rules they rest on.</summary>
+/// <summary>One test for each thing the scripts do, through the example's scenes and commands, then the rules they rest on.</summary>
 public class JobTests {
 	readonly StringWriter printed = new StringWriter ();
 
